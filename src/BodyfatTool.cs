@@ -9,7 +9,7 @@ namespace BodyfatAlgorithm
     {
         ///获取身体信息
         ///<param name="weight">体重,单位kg</param>
-        ///<param name="height">身高,单位m</param>
+        ///<param name="height">身高,单位cm</param>
         ///<param name="age">年龄,单位岁</param>
         ///<param name="adc">阻抗，单位Ω</param>
         ///<param name="sex">性别</param>
@@ -37,7 +37,7 @@ namespace BodyfatAlgorithm
 
 
             //中间参数:BMI指数
-            double bmi = ((int)(weight / (height * height) * 10.00)) / 10.00;
+            double bmi = ((int)(weight / (height / 100 * height / 100) * 10.00)) / 10.00;
 
             //bodyfat参数，在最后会有细致调整
             double bm = 0;//骨量

@@ -51,7 +51,6 @@ namespace BodyfatAlgorithm
             double bmr = 0;//基础代谢
             double physicAge = 0;//身体年龄
 
-            //****3****
             if (sex == 1)
             { //男性
                 // Requiring adc and age above zero keeps the divisions in both branches by those
@@ -85,7 +84,6 @@ namespace BodyfatAlgorithm
                 physicAge = age * (0.95 + 0.02 * (bmi - 21.2)) + (adc - 500) * 0.02;
             }
 
-            //****4****
             //*** bmi
             item.bmi = bmi.ToString("0.0");
 

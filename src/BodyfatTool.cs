@@ -65,8 +65,7 @@ namespace BodyfatAlgorithm
                 rosm = moi * 0.89500;
                 pp = 0.8 * (100 - bfr - moi - bm / weight);
                 uvi = 0.30400 * weight - 25.58 * height / 100 + 0.131 * age + 0.005 * adc + 22.00;
-                // 188 / age is also integer division, so it is 0 for any age above 188 / 1 only
-                // when age > 188, and 3 at age 50.
+                // 188 / age is also integer division: 188 / 50 gives 3.
                 bmr = (9 + 0.0015 * adc) * weight + (1350 - 0.88 * adc) * height / 100 + 188 / age + 0.748 * adc - 1053;
                 physicAge = age * (1 + 0.012 * (bmi - 1)) - 21 + (30 - age) * 0.35 + (adc - 450) * 0.02 + 11;
             }
